@@ -15,7 +15,7 @@ public class MonsterSkillManager : MonoBehaviour
 
         // The rotation is a fixed world yaw of 180°, so it does not follow the monster's facing.
         var effect = Instantiate(punchEffect, punchForcePoint.position, Quaternion.Euler(0f, 180f, 0f));
-        Destroy(effect as GameObject, 3f);
+        Destroy(effect, 3f);
 
         ApplyExplosionEffect(punchForcePoint.position, punchForceArea, 0);
     }
@@ -34,8 +34,8 @@ public class MonsterSkillManager : MonoBehaviour
                                           Quaternion.Euler(90f, 0f, 0f));
 
         // The crack stays for 10 seconds, the ring for 3.
-        Destroy(jumpEffects as GameObject, 10f);
-        Destroy(jumpRingEffects as GameObject, 3f);
+        Destroy(jumpEffects, 10f);
+        Destroy(jumpRingEffects, 3f);
 
         ApplyExplosionEffect(transform.position, jumpForceArea, 1);
 
@@ -57,23 +57,22 @@ public class MonsterSkillManager : MonoBehaviour
 
             if (rb)
             {
-                float dmgPoints = 0;
+                int dmgPoints = 0;
 
                 switch (type)
                 {
                     case 0:
-                        dmgPoints = 5f;
+                        dmgPoints = 5;
                         break;
 
                     case 1:
-                        dmgPoints = 15f;
+                        dmgPoints = 15;
                         break;
 
                     default: break;
                 }
 
-                // The points are cast to int; 5 and 15 convert exactly.
-                Damage dmg = new Damage((int)dmgPoints);
+                Damage dmg = new Damage(dmgPoints);
                 dmg.ignoreDefense = true;
                 dmg.sender = transform;
                 dmg.activeRagdoll = true;
