@@ -53,7 +53,7 @@ public class MonsterSkillManager : MonoBehaviour
 
         foreach (Collider nearbyObject in colliders)
         {
-            var rb = nearbyObject.gameObject.GetComponent<Rigidbody>() ? nearbyObject.gameObject.GetComponent<Rigidbody>() : null;
+            var rb = nearbyObject.gameObject.GetComponent<Rigidbody>();
 
             if (rb)
             {
